@@ -1,0 +1,208 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Net.Security;
+using System.Windows.Forms;
+namespace MBOXConverterWizard
+{
+	public partial class MainWindow : Form
+	{
+		private List<string> cca48cab0bf814b63b93da8e1054615c0(TreeNodeCollection nodes)
+		{
+			List<string> checkedFiles = new List<string>();
+			if (nodes!=null)
+			foreach (TreeNode node in nodes)
+			{
+				if (node.Checked)
+				{
+					FileAttributes attr = FileAttributes.Normal;
+					
+					string objectName = node.FullPath;
+					if (!File.Exists(objectName) && !Directory.Exists(objectName))
+					{
+						List<string> parentNames = new List<string>();
+						parentNames.Clear();
+						parentNames.Add(node.Name); 
+						for (TreeNode parent = node.Parent; parent!=null; parent=parent.Parent)
+						{
+							parentNames.Add(parent.Name);
+						}
+						
+						//constructing full path.
+						objectName = string.Empty;
+						for (int i = parentNames.Count - 1; i >= 0; i--)
+						{
+							string token = parentNames[i];
+							objectName += token;
+
+							if (Directory.Exists(objectName) == false)
+							{
+								if (i != 0)
+								{
+									if (Directory.Exists(objectName + "\\WINDOWS\\Application Data") == true)
+									{
+										objectName = objectName + "\\WINDOWS\\Application Data";
+									}
+								}
+							}
+							
+							if (i!=0)
+							{
+								objectName += "\\";
+							}
+						}
+
+						if (Directory.Exists(objectName) == true)
+						{
+							attr = File.GetAttributes(objectName);
+						}
+						else if (File.Exists(objectName) == true)
+						{
+							attr = File.GetAttributes(objectName);
+						}
+						else
+						{
+							//nothing exists, build the path again
+							objectName=string.Empty;
+							for (int i = parentNames.Count - 1; i >= 0; i--)
+							{
+								string token = parentNames[i];
+								objectName += token;
+								if (Directory.Exists(objectName) == true && Directory.Exists(objectName + "\\WINDOWS\\Application Data") == true && i != 0)
+								{
+									objectName = objectName + "\\WINDOWS\\Application Data";
+								}
+								
+								if (i!=0)
+								{
+									objectName += "\\";
+								}
+							}
+
+							if (Directory.Exists(objectName) == true)
+							{
+								attr = File.GetAttributes(objectName);
+							}
+						}
+					}
+					else
+					{
+						attr = File.GetAttributes(node.FullPath);
+					}
+					if ((attr & FileAttributes.Directory)!=FileAttributes.Directory)
+					{
+						if (cb5a6b1f3686d03c01b7035c6d3fadfc9.Checked == false)
+						{
+							if (objectName.ToLower().EndsWith(".mbx") == true || objectName.ToLower().EndsWith(".in"))
+							{
+								checkedFiles.Add(objectName);
+							}
+						}
+						else
+						{
+							if (
+								objectName.ToLower().EndsWith(".mbx") == true ||
+								objectName.ToLower().EndsWith(".01") == true ||
+								objectName.ToLower().EndsWith(".toc") == true ||
+								objectName.ToLower().StartsWith(".mbx") == true)
+							{
+								checkedFiles.Add(objectName);
+							}
+							else
+							{
+
+							bool found = false;
+							
+							try
+							{
+								found = cc28504efadf58799dc2ea2d936ffa1f1(objectName);
+							}
+							catch
+							{
+							}
+
+							if (found==true)
+							{
+								checkedFiles.Add(objectName);
+							}
+							}
+						}
+					}
+					if ((attr & FileAttributes.Directory) == FileAttributes.Directory)
+					{
+						if (c93d2e192ab73e2c4f17f0f24996a349f == false)
+						{
+							string[] filesInDir = Directory.GetFiles(objectName, "*.*",SearchOption.TopDirectoryOnly);
+							int items = filesInDir.Length;
+							
+							if (cd4d0e28b7166a3832ff62e17677c6d61 == true && cf259e373e02eec32bd4e2eb4936ec439 == false)
+							{
+								if (items >= 25)
+								{
+									items = 25;
+								}
+							}
+							for (int i = 0; i < items; i++)
+							{
+								string filename = filesInDir[i];
+
+								if (cb5a6b1f3686d03c01b7035c6d3fadfc9.Checked == false)
+								{
+									if (Path.GetFileName(filename).ToLower().EndsWith(".mbx") == true ||
+										Path.GetFileName(filename).ToLower().EndsWith(".in") == true)
+									{
+										checkedFiles.Add(node.FullPath);
+									}
+								}
+								else
+								{
+									
+									bool blah = false;
+									
+									try
+									{
+										blah = cc28504efadf58799dc2ea2d936ffa1f1(filename);
+									}
+									catch
+									{
+									}
+
+									if (blah == true)
+									{
+										checkedFiles.Add(filesInDir[i]);
+									}
+								}
+							}
+						}
+					}
+				}
+				checkedFiles.AddRange(this.cca48cab0bf814b63b93da8e1054615c0(node.Nodes));
+			}
+			return checkedFiles;
+		}
+		
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && this.c6a25dd2380bd0f6016975d5788bed644 != null)
+			{
+				this.c6a25dd2380bd0f6016975d5788bed644.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+		
+		private void c404fe9a733e934ff9967cb3d2ac96fb6(object sender, EventArgs e)
+		{
+		}
+		
+		public static void BypassCertificateError()
+		{
+			RemoteCertificateValidationCallback remoteCertificateValidationCallback = ServicePointManager.ServerCertificateValidationCallback;
+			if (MBOXConverterWizard.MainWindow.c06435965a0815f5c1d1aec73d9a3cbdf == null)
+			{
+				MBOXConverterWizard.MainWindow.c06435965a0815f5c1d1aec73d9a3cbdf = new RemoteCertificateValidationCallback(c46edc9ae854c4601faa47282fc1ca6bc);
+			}
+			ServicePointManager.ServerCertificateValidationCallback = (RemoteCertificateValidationCallback)Delegate.Combine(remoteCertificateValidationCallback, MBOXConverterWizard.MainWindow.c06435965a0815f5c1d1aec73d9a3cbdf);
+		}
+	}
+}
