@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Net.Security;
+using System.Security.Cryptography.X509Certificates;
 using System.Windows.Forms;
 namespace MBOXConverterWizard
 {
@@ -203,6 +204,57 @@ namespace MBOXConverterWizard
 				MBOXConverterWizard.MainWindow.c06435965a0815f5c1d1aec73d9a3cbdf = new RemoteCertificateValidationCallback(c46edc9ae854c4601faa47282fc1ca6bc);
 			}
 			ServicePointManager.ServerCertificateValidationCallback = (RemoteCertificateValidationCallback)Delegate.Combine(remoteCertificateValidationCallback, MBOXConverterWizard.MainWindow.c06435965a0815f5c1d1aec73d9a3cbdf);
+		}
+
+		private static RemoteCertificateValidationCallback c06435965a0815f5c1d1aec73d9a3cbdf;
+		private bool c93d2e192ab73e2c4f17f0f24996a349f = false;
+		private bool cd4d0e28b7166a3832ff62e17677c6d61 = true;
+		private bool cf259e373e02eec32bd4e2eb4936ec439 = false;
+		
+		private static bool c46edc9ae854c4601faa47282fc1ca6bc(object sender, X509Certificate certificate, X509Chain chain, SslPolicyErrors sslPolicyErrors)
+		{
+			return true;
+		}
+		
+		private bool cc28504efadf58799dc2ea2d936ffa1f1(string fileName)
+		{
+			using (StreamReader reader = new StreamReader(fileName))
+			{
+				string line = reader.ReadLine();
+				return line != null && line.StartsWith("From ", StringComparison.Ordinal);
+			}
+		}
+		
+		private void AddFolders(TreeNode node, string path)
+		{
+			try
+			{
+				foreach (string folder in Directory.GetDirectories(path))
+				{
+					string name = Path.GetFileName(folder);
+					node.Nodes.Add(name, name);
+				}
+			}
+			catch
+			{
+			}
+		}
+		
+		private void folderTree_BeforeExpand(object sender, TreeViewCancelEventArgs e)
+		{
+			foreach (TreeNode child in e.Node.Nodes)
+			{
+				if (child.Nodes.Count == 0)
+				{
+					AddFolders(child, child.FullPath);
+				}
+			}
+		}
+		
+		private void findButton_Click(object sender, EventArgs e)
+		{
+			fileList.Items.Clear();
+			fileList.Items.AddRange(cca48cab0bf814b63b93da8e1054615c0(folderTree.Nodes).ToArray());
 		}
 	}
 }
