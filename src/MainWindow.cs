@@ -153,7 +153,7 @@ namespace MBOXConverterWizard
 									if (Path.GetFileName(filename).ToLower().EndsWith(".mbx") == true ||
 										Path.GetFileName(filename).ToLower().EndsWith(".in") == true)
 									{
-										checkedFiles.Add(node.FullPath);
+										checkedFiles.Add(filename);
 									}
 								}
 								else
