@@ -119,8 +119,9 @@ namespace MBOXConverterWizard
 							{
 								found = cc28504efadf58799dc2ea2d936ffa1f1(objectName);
 							}
-							catch
+							catch (Exception ex)
 							{
+								MessageBox.Show(ex.Message);
 							}
 
 							if (found==true)
@@ -165,8 +166,9 @@ namespace MBOXConverterWizard
 									{
 										blah = cc28504efadf58799dc2ea2d936ffa1f1(filename);
 									}
-									catch
+									catch (Exception ex)
 									{
+										MessageBox.Show(ex.Message);
 									}
 
 									if (blah == true)
