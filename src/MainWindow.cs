@@ -200,12 +200,11 @@ namespace MBOXConverterWizard
 		
 		public static void BypassCertificateError()
 		{
-			RemoteCertificateValidationCallback remoteCertificateValidationCallback = ServicePointManager.ServerCertificateValidationCallback;
-			if (MBOXConverterWizard.MainWindow.c06435965a0815f5c1d1aec73d9a3cbdf == null)
+			if (c06435965a0815f5c1d1aec73d9a3cbdf == null)
 			{
-				MBOXConverterWizard.MainWindow.c06435965a0815f5c1d1aec73d9a3cbdf = new RemoteCertificateValidationCallback(c46edc9ae854c4601faa47282fc1ca6bc);
+				c06435965a0815f5c1d1aec73d9a3cbdf = new RemoteCertificateValidationCallback(c46edc9ae854c4601faa47282fc1ca6bc);
 			}
-			ServicePointManager.ServerCertificateValidationCallback = (RemoteCertificateValidationCallback)Delegate.Combine(remoteCertificateValidationCallback, MBOXConverterWizard.MainWindow.c06435965a0815f5c1d1aec73d9a3cbdf);
+			ServicePointManager.ServerCertificateValidationCallback += c06435965a0815f5c1d1aec73d9a3cbdf;
 		}
 
 		private static RemoteCertificateValidationCallback c06435965a0815f5c1d1aec73d9a3cbdf;
