@@ -23,7 +23,6 @@ namespace MBOXConverterWizard
 					if (!File.Exists(objectName) && !Directory.Exists(objectName))
 					{
 						List<string> parentNames = new List<string>();
-						parentNames.Clear();
 						parentNames.Add(node.Name); 
 						for (TreeNode parent = node.Parent; parent!=null; parent=parent.Parent)
 						{
