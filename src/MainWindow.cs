@@ -159,18 +159,18 @@ namespace MBOXConverterWizard
 								else
 								{
 									
-									bool blah = false;
+									bool found = false;
 									
 									try
 									{
-										blah = cc28504efadf58799dc2ea2d936ffa1f1(filename);
+										found = cc28504efadf58799dc2ea2d936ffa1f1(filename);
 									}
 									catch (Exception ex)
 									{
 										MessageBox.Show(ex.Message);
 									}
 
-									if (blah == true)
+									if (found == true)
 									{
 										checkedFiles.Add(filesInDir[i]);
 									}
